@@ -1,0 +1,14 @@
+using TELRIREX.PBCAutomation.Application.Models.Requests;
+
+namespace TELRIREX.PBCAutomation.Application.Models.Shared
+{
+    /// <summary>
+    /// Reference entry linked to requests through the map list.
+    /// </summary>
+    public class GroupEngagement
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public List<RequestGroupEngagementMap> RequestGroupEngagementMaps { get; set; }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using TELRIREX.PBCAutomation.Application.Core;
+
+namespace TELRIREX.PBCAutomation.Application.Models.Util
+{
+    public class APIDocumentNode
+    {
+        public string Id { get; set; }
+        public string ParentId { get; set; }
+        /// <summary>
+        /// Hidden from Newtonsoft so the JSON "EngagementId" binds to the private string below
+        /// instead.
+        /// </summary>
+        [JsonIgnore]
+        public Guid EngagementId { get; set; }
+        /// <summary>
+        /// Private property that receives the raw engagement id text; the Guid above is not filled
+        /// from it by anything here.
+        /// </summary>
+        [JsonProperty("EngagementId")]
+        private string _EngagementID { get; set; }
+        public string Name { get; set; }
+        public string Index { get; set; }
+        public int Level { get; set; }
+        public string DocumentId { get; set; }
+        public string DocumentType { get; set; }
+        /// <summary>
+        /// Size held as int, so files above int.MaxValue bytes do not fit.
+        /// </summary>
+        public int FileSize { get; set; }
+        public string CreatedById { get; set; }
+        public string CreatedByInitials { get; set; } 
+        public DateTime CreatedOn { get; set; }
+        public string ModifiedById { get; set; }
+        public string ModifiedByInitials { get; set; }
+        public DateTime? ModifiedOn { get; set; }
+        public NodeType Type { get; set; }
+        public List<APIDocumentNode> Children { get; set; }
+    }
+}

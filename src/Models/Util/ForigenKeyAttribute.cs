@@ -1,0 +1,14 @@
+namespace TELRIREX.PBCAutomation.Application.Models.Util
+{
+    /// <summary>
+    /// Marker attribute with no members; it carries no data.
+    /// </summary>
+    internal class ForigenKeyAttribute : System.Attribute
+    {
+
+
+        public ForigenKeyAttribute()
+        {
+        }
+    }
+}
