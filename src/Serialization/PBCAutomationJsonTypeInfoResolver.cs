@@ -1,4 +1,3 @@
-using TELRIREX.PBCAutomation.Application.Core;
 using TELRIREX.PBCAutomation.Application.Models.Util;
 using System.Collections.Generic;
 using System.Collections.Immutable;

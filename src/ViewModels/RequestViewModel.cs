@@ -1,4 +1,3 @@
-using TELRIREX.PBCAutomation.Application.Core;
 using TELRIREX.PBCAutomation.Application.DTOs;
 using TELRIREX.PBCAutomation.Application.Validators;
 using Newtonsoft.Json;

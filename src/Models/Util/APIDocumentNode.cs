@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using TELRIREX.PBCAutomation.Application.Core;
 
 namespace TELRIREX.PBCAutomation.Application.Models.Util
 {
@@ -16,11 +15,15 @@ namespace TELRIREX.PBCAutomation.Application.Models.Util
         [JsonIgnore]
         public Guid EngagementId { get; set; }
         /// <summary>
-        /// Private property that receives the raw engagement id text; the Guid above is not filled
-        /// from it by anything here.
+        /// Private property that receives the raw engagement id text and fills the Guid above from
+        /// it; text that is no Guid leaves the Guid empty.
         /// </summary>
         [JsonProperty("EngagementId")]
-        private string _EngagementID { get; set; }
+        private string _EngagementID
+        {
+            get => EngagementId.ToString();
+            set => EngagementId = Guid.TryParse(value, out Guid engagementId) ? engagementId : Guid.Empty;
+        }
         public string Name { get; set; }
         public string Index { get; set; }
         public int Level { get; set; }

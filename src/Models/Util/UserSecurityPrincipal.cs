@@ -130,9 +130,8 @@ public class UserSecurityPrincipal
 
         if (AuthProviderObjectId != other.AuthProviderObjectId)
         {
-            // The message names UpdateInfoPropertiesFrom even when thrown from here.
             throw new ArgumentException
-                ($"The {nameof(UserSecurityPrincipal)} passed to the {nameof(UpdateInfoPropertiesFrom)} method must have the same {nameof(AuthProviderObjectId)}.");
+                ($"The {nameof(UserSecurityPrincipal)} passed to the {nameof(SetAppRolesFrom)} method must have the same {nameof(AuthProviderObjectId)}.");
         }
 
         _appRoles = other._appRoles;
