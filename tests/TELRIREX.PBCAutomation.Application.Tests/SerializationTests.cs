@@ -1,14 +1,17 @@
 using System.Text.Json;
 using System.Text.Json.Serialization.Metadata;
 using Newtonsoft.Json;
+using TELRIREX.PBCAutomation.Application.DTOs;
 using TELRIREX.PBCAutomation.Application.Models.Shared;
 using TELRIREX.PBCAutomation.Application.Models.Util;
+using TELRIREX.PBCAutomation.Application.ResponseModels;
 using TELRIREX.PBCAutomation.Application.Serialization;
+using UsageTrackingLibrary.Models;
 
 namespace TELRIREX.PBCAutomation.Application.Tests
 {
     /// <summary>
-    /// The converter, the contract helpers and the portal's document tree.
+    /// The converter, the contract helpers, the portal's document tree and the usage data.
     /// </summary>
     public class SerializationTests
     {
@@ -52,6 +55,28 @@ namespace TELRIREX.PBCAutomation.Application.Tests
             Assert.Equal(NodeType.StructureQuestionnaireShortcut, root.Children.Single().Type);
             Assert.Equal(Guid.Empty, root.Children.Single().EngagementId);
             Assert.Contains("\"EngagementId\":\"6f9619ff-8b86-d011-b42d-00c04fc964ff\"", JsonConvert.SerializeObject(root));
+        }
+
+        [Fact]
+        public void UsageDataRoundTripsThroughTheResolverWithTheDefaultContract()
+        {
+            var options = new JsonSerializerOptions { TypeInfoResolver = new PBCAutomationJsonTypeInfoResolver() };
+            var response = new ServiceResponse<UsageTrackingDTO>
+            {
+                Data = new UsageTrackingDTO
+                {
+                    UsageTrackingInfo = new UsageTrackingInfo { AutomationName = "PBC", Activity = "Create", Count = "3", EmployeeId = "e1" },
+                    UsageAuthInfo = new UsageAuthInfo()
+                }
+            };
+
+            var copy = System.Text.Json.JsonSerializer.Deserialize<ServiceResponse<UsageTrackingDTO>>(
+                System.Text.Json.JsonSerializer.Serialize(response, options), options)!;
+
+            Assert.True(copy.Success);
+            Assert.Equal("3", copy.Data.UsageTrackingInfo.Count);
+            Assert.Null(copy.Data.UsageTrackingInfo.EngagementId);
+            Assert.NotNull(copy.Data.UsageAuthInfo);
         }
     }
 }
