@@ -50,5 +50,5 @@ public class PBCAutomationJsonTypeInfoResolver : DefaultJsonTypeInfoResolver
     }
 
     private static JsonTypeInfo UserSecurityPrincipal_GetTypeInfo(Type type, JsonSerializerOptions options)
-        => UserSecurityPrincipal.CreateJsonPropertyInfo(options);
+        => UserSecurityPrincipal.CreateJsonTypeInfo(options);
 }

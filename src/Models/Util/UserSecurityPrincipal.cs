@@ -222,22 +222,22 @@ public class UserSecurityPrincipal
     /// Builds a contract that reads and writes the backing fields, so private setters and the role
     /// set round trip.
     /// </summary>
-    internal static JsonTypeInfo CreateJsonPropertyInfo(JsonSerializerOptions options)
+    internal static JsonTypeInfo CreateJsonTypeInfo(JsonSerializerOptions options)
     {
         Type type = typeof(UserSecurityPrincipal);
         // Starts from an empty contract, so only members added below are serialized.
-        JsonTypeInfo jsonPropertyInfo = JsonTypeInfo.CreateJsonTypeInfo(type, options);
-        jsonPropertyInfo.CreateObject = () => new UserSecurityPrincipal();
-        jsonPropertyInfo.AddAutoPropertyField(nameof(Id), options);
-        jsonPropertyInfo.AddAutoPropertyField(nameof(AuthProviderObjectId), options);
-        jsonPropertyInfo.AddAutoPropertyField(nameof(DisplayName), options);
-        jsonPropertyInfo.AddAutoPropertyField(nameof(GivenName), options);
-        jsonPropertyInfo.AddAutoPropertyField(nameof(Surname), options);
-        jsonPropertyInfo.AddAutoPropertyField(nameof(UserPrincipalName), options);
-        jsonPropertyInfo.AddAutoPropertyField(nameof(PreferredUserName), options);
+        JsonTypeInfo jsonTypeInfo = JsonTypeInfo.CreateJsonTypeInfo(type, options);
+        jsonTypeInfo.CreateObject = () => new UserSecurityPrincipal();
+        jsonTypeInfo.AddAutoPropertyField(nameof(Id), options);
+        jsonTypeInfo.AddAutoPropertyField(nameof(AuthProviderObjectId), options);
+        jsonTypeInfo.AddAutoPropertyField(nameof(DisplayName), options);
+        jsonTypeInfo.AddAutoPropertyField(nameof(GivenName), options);
+        jsonTypeInfo.AddAutoPropertyField(nameof(Surname), options);
+        jsonTypeInfo.AddAutoPropertyField(nameof(UserPrincipalName), options);
+        jsonTypeInfo.AddAutoPropertyField(nameof(PreferredUserName), options);
         // Passes the type explicitly because the role set is a private field, not an
         // auto-property.
-        jsonPropertyInfo.AddNonPublicField(type, "_appRoles", options);
-        return jsonPropertyInfo;
+        jsonTypeInfo.AddNonPublicField(type, "_appRoles", options);
+        return jsonTypeInfo;
     }
 }
