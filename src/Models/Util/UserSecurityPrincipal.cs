@@ -43,12 +43,11 @@ public class UserSecurityPrincipal
     {
         Id = id;
         AuthProviderObjectId = id.ToString();
-        // ?? null! only silences nullable warnings; a null argument stays null.
-        DisplayName = displayName ?? null!;
-        GivenName = givenName ?? null!;
-        Surname = surname ?? null!;
+        DisplayName = displayName;
+        GivenName = givenName;
+        Surname = surname;
         UserPrincipalName = userPrincipalName;
-        PreferredUserName = preferredUserName ?? null!;
+        PreferredUserName = preferredUserName;
         // A null role list becomes an empty set; duplicate roles collapse.
         _appRoles = ImmutableHashSet.CreateRange(appRoles ?? Enumerable.Empty<string>());
     }
@@ -90,19 +89,19 @@ public class UserSecurityPrincipal
         if (DisplayName != other.DisplayName)
         {
             DisplayName = other.DisplayName;
-            changed |= true;
+            changed = true;
         }
 
         if (GivenName != other.GivenName)
         {
             GivenName = other.GivenName;
-            changed |= true;
+            changed = true;
         }
 
         if (Surname != other.Surname)
         {
             Surname = other.Surname;
-            changed |= true;
+            changed = true;
         }
 
         if (UserPrincipalName != other.UserPrincipalName)
