@@ -3,11 +3,11 @@ namespace TELRIREX.PBCAutomation.Application.Models.Util
     /// <summary>
     /// Marker attribute with no members; it carries no data.
     /// </summary>
-    internal class ForigenKeyAttribute : System.Attribute
+    internal class ForeignKeyAttribute : System.Attribute
     {
 
 
-        public ForigenKeyAttribute()
+        public ForeignKeyAttribute()
         {
         }
     }
